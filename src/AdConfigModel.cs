@@ -2,7 +2,6 @@ using ProtoBuf;
 
 namespace ProtoModels
 {
-    using ActionLinkTypeOld = ActionLinkType;
     /// <summary>
     /// The ProtoMember numbers, not the field names, identify each value on the wire, so renaming a
     /// field is safe but renumbering or reusing a number breaks previously stored or received data.
@@ -14,11 +13,10 @@ namespace ProtoModels
         public string actionLink;
 
         /// <summary>
-        /// Declared through the ActionLinkTypeOld alias, which resolves to ActionLinkType, so this
-        /// field encodes exactly as linkType does in MessageAdConfigModel.
+        /// Of the same type as linkType in MessageAdConfigModel, so both encode alike.
         /// </summary>
         [ProtoMember(2)]
-        public ActionLinkTypeOld linkType;
+        public ActionLinkType linkType;
 
         [ProtoMember(3)]
         public string iconImage;
